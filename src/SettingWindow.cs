@@ -269,6 +269,8 @@ namespace PCWatcher
 
             //チェックがなくなった時
             else this.settings.ExcludeFolder = false;
+
+            SettingControl.Save(this.settingsFilePath, this.settings);
         }
 
         /// <summary>
