@@ -50,6 +50,7 @@ namespace PCWatcher
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
         private System.Windows.Forms.ToolStripMenuItem contextMenu_setting;
         private System.Windows.Forms.ToolStripMenuItem contextMenu_exit;
+        private System.Windows.Forms.Timer timer_autoExport;
         private System.ComponentModel.IContainer components = null;
 
 
@@ -241,6 +242,21 @@ namespace PCWatcher
             //excludeパスのリストを作成
             list_exclude_extension = CommonControls.getListValueToComma(settings.ExcludeExtension);
             list_exclude_path = CommonControls.getListValueToComma(settings.ExcludePath);
+
+            //自動エクスポートの間隔（分）と使用有無を設定
+            this.timer_autoExport.Interval = this.settings.AutoExportInterval * 60 * 1000;
+            this.timer_autoExport.Enabled = this.settings.AutoExportUse;
+        }
+
+        /// <summary>
+        /// 自動エクスポート（exeと同じフォルダのexport_file.csvに書き出す）
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void timer_autoExport_Tick(object sender, EventArgs e)
+        {
+            DataTable dt = getDataTableForListView();
+            OtherPrograms.ConvertDataTableToCsv(dt, Path.Combine(Path.GetDirectoryName(this.settingsFilePath), "export_file.csv"), true);
         }
 
         /// <summary>
@@ -889,6 +905,7 @@ namespace PCWatcher
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.contextMenu_setting = new System.Windows.Forms.ToolStripMenuItem();
             this.contextMenu_exit = new System.Windows.Forms.ToolStripMenuItem();
+            this.timer_autoExport = new System.Windows.Forms.Timer(this.components);
             this.search_textbox = new System.Windows.Forms.TextBox();
             this.search_result_label = new System.Windows.Forms.Label();
             this.fullpath_delete_button = new System.Windows.Forms.PictureBox();
@@ -1049,6 +1066,10 @@ namespace PCWatcher
             this.contextMenu_exit.Size = new System.Drawing.Size(160, 22);
             this.contextMenu_exit.Text = "終了";
             this.contextMenu_exit.Click += new System.EventHandler(this.contextMenu_exit_Click);
+            // 
+            // timer_autoExport
+            // 
+            this.timer_autoExport.Tick += new System.EventHandler(this.timer_autoExport_Tick);
             // 
             // search_textbox
             // 

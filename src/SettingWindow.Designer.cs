@@ -205,7 +205,7 @@ namespace PCWatcher
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(93, 12);
             this.label5.TabIndex = 2;
-            this.label5.Text = "日に一回保存する";
+            this.label5.Text = "分に一回保存する";
             // 
             // comboBox_autoExport_interval
             // 

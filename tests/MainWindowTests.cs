@@ -158,5 +158,32 @@ namespace PCWatcher.Tests
                 Assert.True(about.IsDisposed);
             }
         }
+
+        [Fact]
+        public void AutoExportWritesListOnTickAndFollowsSettings()
+        {
+            this.writeSettings(s => s.AutoExportInterval = 2);
+            using (MainWindow window = startMainWindow())
+            {
+                Timer timer = field<Timer>(window, "timer_autoExport");
+                Assert.True(timer.Enabled);
+                Assert.Equal(2 * 60 * 1000, timer.Interval);
+
+                string file = Path.Combine(this.watched, "a.txt");
+                File.WriteAllText(file, "x");
+                Assert.True(pumpUntil(() => listOf(window).Items.Count == 1));
+                typeof(Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(timer, new object[] { EventArgs.Empty });
+
+                string[] lines = File.ReadAllLines(Path.Combine(ExeFolder, "export_file.csv"), Encoding.GetEncoding("Shift_JIS"));
+                Assert.Equal("No.,日時,ファイルパス,種類", lines[0]);
+                Assert.StartsWith("1,", lines[1]);
+                Assert.EndsWith("," + file + ",.txt", lines[1]);
+
+                // 設定画面で無効にされたら、再読み込みでタイマーが止まる
+                this.writeSettings(s => { s.AutoExportUse = false; s.LastUpdateTime = "changed"; });
+                call(window, "Form_Activated", window, EventArgs.Empty);
+                Assert.False(timer.Enabled);
+            }
+        }
     }
 }
