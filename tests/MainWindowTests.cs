@@ -43,7 +43,8 @@ namespace PCWatcher.Tests
                 Assert.Equal("1", first[0]);
                 Assert.True(DateTime.TryParse(first[1], out _));
                 Assert.Equal(new[] { file, ".txt" }, first.Skip(2));
-                Assert.Equal(new[] { "2", folder, "フォルダ" }, new[] { row(list.Items[1])[0], row(list.Items[1])[2], row(list.Items[1])[3] });
+                string[] second = row(list.Items[1]);
+                Assert.Equal(new[] { "2", folder, "フォルダ" }, new[] { second[0], second[2], second[3] });
             }
         }
 
