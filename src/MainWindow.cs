@@ -831,6 +831,7 @@ namespace PCWatcher
         {
             // Environment.Exit ends the process without raising FormClosing, which would otherwise
             // cancel the close.
+            this.notifyIcon1.Visible = false;
             System.Environment.Exit(0);
         }
 
