@@ -173,19 +173,20 @@ namespace PCWatcher
                 bool flag = false;
                 // Each slot is written only when it differs, and the file is saved once if any
                 // slot changed.
-                if (this.settings.UseDrive1 != this.comboBox_drive1.SelectedItem.ToString())
+                // 選択の無いボックス（接続されていないドライブ）は保存済みのドライブのままにする
+                if (this.comboBox_drive1.SelectedItem != null && this.settings.UseDrive1 != this.comboBox_drive1.SelectedItem.ToString())
                 {
                     this.settings.UseDrive1 = this.comboBox_drive1.SelectedItem.ToString();
                     flag = true;
                 }
 
-                if (this.settings.UseDrive2 != this.comboBox_drive2.SelectedItem.ToString())
+                if (this.comboBox_drive2.SelectedItem != null && this.settings.UseDrive2 != this.comboBox_drive2.SelectedItem.ToString())
                 {
                     this.settings.UseDrive2 = this.comboBox_drive2.SelectedItem.ToString();
                     flag = true;
                 }
 
-                if (this.settings.UseDrive3 != this.comboBox_drive3.SelectedItem.ToString())
+                if (this.comboBox_drive3.SelectedItem != null && this.settings.UseDrive3 != this.comboBox_drive3.SelectedItem.ToString())
                 {
                     this.settings.UseDrive3 = this.comboBox_drive3.SelectedItem.ToString();
                     flag = true;
@@ -229,27 +230,27 @@ namespace PCWatcher
         {
             // NOT_USE_DRIVE may appear in any number of boxes; only real drives must be distinct.
             // For example, "C:\", NOT_USE_DRIVE, NOT_USE_DRIVE passes, while "C:\", "D:\", "C:\"
-            // fails.
+            // fails. 選択の無いボックスは重複の判定から外す。
             bool flag = true;
-            string count = comboBox_drive1.SelectedItem.ToString();
-            if (count != NOT_USE_DRIVE)
+            string count = comboBox_drive1.SelectedItem?.ToString();
+            if (count != null && count != NOT_USE_DRIVE)
             {
-                if (count == comboBox_drive2.SelectedItem.ToString()) flag = false;
-                if (count == comboBox_drive3.SelectedItem.ToString()) flag = false;
+                if (count == comboBox_drive2.SelectedItem?.ToString()) flag = false;
+                if (count == comboBox_drive3.SelectedItem?.ToString()) flag = false;
             }
 
-            count = comboBox_drive2.SelectedItem.ToString();
-            if (count != NOT_USE_DRIVE)
+            count = comboBox_drive2.SelectedItem?.ToString();
+            if (count != null && count != NOT_USE_DRIVE)
             {
-                if (count == comboBox_drive1.SelectedItem.ToString()) flag = false;
-                if (count == comboBox_drive3.SelectedItem.ToString()) flag = false;
+                if (count == comboBox_drive1.SelectedItem?.ToString()) flag = false;
+                if (count == comboBox_drive3.SelectedItem?.ToString()) flag = false;
             }
 
-            count = comboBox_drive3.SelectedItem.ToString();
-            if (count != NOT_USE_DRIVE)
+            count = comboBox_drive3.SelectedItem?.ToString();
+            if (count != null && count != NOT_USE_DRIVE)
             {
-                if (count == comboBox_drive1.SelectedItem.ToString()) flag = false;
-                if (count == comboBox_drive2.SelectedItem.ToString()) flag = false;
+                if (count == comboBox_drive1.SelectedItem?.ToString()) flag = false;
+                if (count == comboBox_drive2.SelectedItem?.ToString()) flag = false;
             }
 
             return flag;

@@ -129,6 +129,26 @@ namespace PCWatcher.Tests
             }
         }
 
+        /// <summary>
+        /// 一覧に無いドライブ（接続されていないドライブ）はボックスが空のまま閉じても保存済みの値が残る
+        /// </summary>
+        [Fact]
+        public void DisconnectedDrivesAreKeptOnClose()
+        {
+            string other = this.watched + "_2";
+            string drive = Directory.GetLogicalDrives()[0];
+            this.writeSettings(s => s.UseDrive2 = other);
+            using (SettingWindow window = openSettingWindow())
+            {
+                Assert.Null(field<ComboBox>(window, "comboBox_drive1").SelectedItem);
+                selectDrive(window, "comboBox_drive3", drive);
+                window.Close();
+                Assert.True(window.IsDisposed);
+            }
+            Settings settings = readSettings();
+            Assert.Equal(new[] { this.watched, other, drive }, new[] { settings.UseDrive1, settings.UseDrive2, settings.UseDrive3 });
+        }
+
         [Fact]
         public void StartupBoxShowsExistingShortcutAndUntickRemovesIt()
         {
