@@ -20,19 +20,18 @@ namespace PCWatcher
             // The class ID is resolved before the try block, so a failed lookup here is not turned
             // into a false result the way failures inside the try are.
             Type t = Type.GetTypeFromCLSID(new Guid("72C24DD5-D70A-438B-8A42-98424B88AFB8"));
+            object shell = null;
+            IWshRuntimeLibrary.IWshShortcut lnk = null;
             try
             {
                 // An existing shortcut file of the same name counts as already registered and is
                 // left untouched, even if it points at a different target.
                 if (!System.IO.File.Exists(shortcutPath))
                 {
-                    dynamic shell = Activator.CreateInstance(t);
-                    var lnk = (IWshRuntimeLibrary.IWshShortcut)shell.CreateShortcut(shortcutPath);
+                    shell = Activator.CreateInstance(t);
+                    lnk = (IWshRuntimeLibrary.IWshShortcut)((dynamic)shell).CreateShortcut(shortcutPath);
                     lnk.TargetPath = appPath;
                     lnk.Save();
-                    // The shortcut's COM object is released on the success path only; the shell
-                    // object itself is not released here.
-                    Marshal.ReleaseComObject(lnk);
                     return true;
                 }
                 else return false;
@@ -40,6 +39,12 @@ namespace PCWatcher
             catch (Exception)
             {
                 return false;
+            }
+            finally
+            {
+                // 例外のときもショートカットとシェルのCOMオブジェクトを解放する
+                if (lnk != null) Marshal.ReleaseComObject(lnk);
+                if (shell != null) Marshal.ReleaseComObject(shell);
             }
         }
         public static bool Remove(string appPath)
@@ -89,6 +94,8 @@ namespace IWshRuntimeLibrary {
     [ComImport, DefaultMember("FullName"), Guid("F935DC23-1CF0-11D0-ADB9-00C04FD58A0B")]
     [TypeIdentifier]
     public interface IWshShortcut {
+        // FullName から RelativePath までの10スロットを飛ばす（_VtblGap は空きスロットの印）
+        void _VtblGap1_10();
         string TargetPath {
             [DispId(1005)]
             [return: MarshalAs(UnmanagedType.BStr)]
@@ -97,6 +104,8 @@ namespace IWshRuntimeLibrary {
             [param: In, MarshalAs(UnmanagedType.BStr)]
             set;
         }
+        // WindowStyle、WorkingDirectory、Load の5スロットを飛ばす
+        void _VtblGap2_5();
         [DispId(2001)]
         void Save();
     }
