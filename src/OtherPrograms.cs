@@ -18,48 +18,47 @@ namespace PCWatcher
             // Shift_JIS is fixed here, so characters it cannot represent are replaced by the
             // encoder's fallback rather than written as-is.
             Encoding Enc = Encoding.GetEncoding("Shift_JIS");
-            // Passing false overwrites any existing file at csvPath; the writer is closed only on
-            // the normal path, so an exception leaves the file open.
-            StreamWriter SW = new StreamWriter(csvPath, false, Enc);
-
-            int TableColumCount = dt.Columns.Count;  // DataTableの列数
-            // With zero columns this is -1, so no comma is ever written and each row becomes an
-            // empty line.
-            int lastColum = TableColumCount - 1;  // CSVファイルの末尾に付く「,」を付加しない為の対策用
-            int i;
-            string OutText;
-
-            // CSVファイルのヘッダー部分を作る
-            if (writeHeader)
+            // Passing false overwrites any existing file at csvPath. 書き込み中に例外が起きてもファイルを閉じる。
+            using (StreamWriter SW = new StreamWriter(csvPath, false, Enc))
             {
-                for (i = 0; i < TableColumCount; i++)
+                int TableColumCount = dt.Columns.Count;  // DataTableの列数
+                // With zero columns this is -1, so no comma is ever written and each row becomes an
+                // empty line.
+                int lastColum = TableColumCount - 1;  // CSVファイルの末尾に付く「,」を付加しない為の対策用
+                int i;
+                string OutText;
+
+                // CSVファイルのヘッダー部分を作る
+                if (writeHeader)
                 {
-                    //ダブルクオーテーション処理
-                    OutText = dt.Columns[i].Caption;  //ヘッダーはcaptionプロパティをヘッダーの値に使う
-                    OutText = EncloseDoubleQuotesIfNeed(OutText);
+                    for (i = 0; i < TableColumCount; i++)
+                    {
+                        //ダブルクオーテーション処理
+                        OutText = dt.Columns[i].Caption;  //ヘッダーはcaptionプロパティをヘッダーの値に使う
+                        OutText = EncloseDoubleQuotesIfNeed(OutText);
 
-                    SW.Write(OutText);
-                    if (lastColum > i) SW.Write(',');  // 末尾以外なら「,」を付加する
+                        SW.Write(OutText);
+                        if (lastColum > i) SW.Write(',');  // 末尾以外なら「,」を付加する
+                    }
+                    // Lines always end with CRLF regardless of platform, matching the CSV convention.
+                    SW.Write("\r\n");  // CSVの行終わりに改行を付加する
                 }
-                // Lines always end with CRLF regardless of platform, matching the CSV convention.
-                SW.Write("\r\n");  // CSVの行終わりに改行を付加する
-            }
 
-            // CSVファイルのボディ部分を作る
-            foreach (DataRow row in dt.Rows)
-            {
-                for (i = 0; i < TableColumCount; i++)
+                // CSVファイルのボディ部分を作る
+                foreach (DataRow row in dt.Rows)
                 {
-                    //ダブルクオーテーション処理
-                    OutText = row[i].ToString();
-                    OutText = EncloseDoubleQuotesIfNeed(OutText);
+                    for (i = 0; i < TableColumCount; i++)
+                    {
+                        //ダブルクオーテーション処理
+                        OutText = row[i].ToString();
+                        OutText = EncloseDoubleQuotesIfNeed(OutText);
 
-                    SW.Write(OutText);
-                    if (lastColum > i) SW.Write(',');  // 末尾以外なら「,」を付加する
+                        SW.Write(OutText);
+                        if (lastColum > i) SW.Write(',');  // 末尾以外なら「,」を付加する
+                    }
+                    SW.Write("\r\n");  // CSVの行終わりに改行を付加する
                 }
-                SW.Write("\r\n");  // CSVの行終わりに改行を付加する
             }
-            SW.Close();
         }
 
         /// <summary>  

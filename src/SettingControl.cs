@@ -41,11 +41,16 @@ namespace PCWatcher
             readerSettings.DtdProcessing = DtdProcessing.Prohibit;
             readerSettings.XmlResolver = null;
             XmlReader reader = XmlReader.Create(sr, readerSettings);
-            // Throws InvalidOperationException on malformed XML; streams are closed only when this
-            // succeeds.
-            settings = (Settings)serializer.Deserialize(reader);
-            reader.Close();
-            sr.Close();
+            // Throws InvalidOperationException on malformed XML. 例外のときもファイルを閉じる。
+            try
+            {
+                settings = (Settings)serializer.Deserialize(reader);
+            }
+            finally
+            {
+                reader.Close();
+                sr.Close();
+            }
             return settings;
         }
 
