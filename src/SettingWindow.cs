@@ -232,25 +232,25 @@ namespace PCWatcher
             // For example, "C:\", NOT_USE_DRIVE, NOT_USE_DRIVE passes, while "C:\", "D:\", "C:\"
             // fails. 選択の無いボックスは重複の判定から外す。
             bool flag = true;
-            string count = comboBox_drive1.SelectedItem?.ToString();
-            if (count != null && count != NOT_USE_DRIVE)
+            string drive = comboBox_drive1.SelectedItem?.ToString();
+            if (drive != null && drive != NOT_USE_DRIVE)
             {
-                if (count == comboBox_drive2.SelectedItem?.ToString()) flag = false;
-                if (count == comboBox_drive3.SelectedItem?.ToString()) flag = false;
+                if (drive == comboBox_drive2.SelectedItem?.ToString()) flag = false;
+                if (drive == comboBox_drive3.SelectedItem?.ToString()) flag = false;
             }
 
-            count = comboBox_drive2.SelectedItem?.ToString();
-            if (count != null && count != NOT_USE_DRIVE)
+            drive = comboBox_drive2.SelectedItem?.ToString();
+            if (drive != null && drive != NOT_USE_DRIVE)
             {
-                if (count == comboBox_drive1.SelectedItem?.ToString()) flag = false;
-                if (count == comboBox_drive3.SelectedItem?.ToString()) flag = false;
+                if (drive == comboBox_drive1.SelectedItem?.ToString()) flag = false;
+                if (drive == comboBox_drive3.SelectedItem?.ToString()) flag = false;
             }
 
-            count = comboBox_drive3.SelectedItem?.ToString();
-            if (count != null && count != NOT_USE_DRIVE)
+            drive = comboBox_drive3.SelectedItem?.ToString();
+            if (drive != null && drive != NOT_USE_DRIVE)
             {
-                if (count == comboBox_drive1.SelectedItem?.ToString()) flag = false;
-                if (count == comboBox_drive2.SelectedItem?.ToString()) flag = false;
+                if (drive == comboBox_drive1.SelectedItem?.ToString()) flag = false;
+                if (drive == comboBox_drive2.SelectedItem?.ToString()) flag = false;
             }
 
             return flag;
