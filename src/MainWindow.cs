@@ -708,7 +708,7 @@ namespace PCWatcher
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void MainWindow_FromClosing(object sender, FormClosingEventArgs e)
+        private void MainWindow_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing only hides the window, and the watchers keep running. A full shutdown is
             // done through contextMenu_exit_Click.
@@ -1133,7 +1133,7 @@ namespace PCWatcher
             this.Name = "MainWindow";
             this.Text = "Form1";
             this.Activated += new System.EventHandler(this.Form_Activated);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainWindow_FromClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainWindow_FormClosing);
             this.ClientSizeChanged += new System.EventHandler(this.MainWindow_ClientSizeChanged);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
